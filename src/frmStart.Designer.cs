@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+using System.Media;
+
+namespace SinkMyShips
+{
+    partial class frmStart
+    {
+    }
+}
