@@ -20,7 +20,7 @@ namespace SinkMyShips
             {
             // Directory of the running assembly. The configuration file and the Data folder are
             // both resolved against this path.
-            get { return System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase); }
+            get { return System.IO.Path.GetDirectoryName(new Uri(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath); }
             }
         public Configuration MyConfig
             {
