@@ -1,4 +1,3 @@
-using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -14,21 +13,21 @@ namespace SinkMyShips
         public Color StartColor
         {
             get { return _startColor; }
-            set { _startColor = value; Invalidate(); }
+            set { _startColor = value; }
         }
 
         private Color _endColor = Color.Black;
         public Color EndColor
         {
             get { return _endColor; }
-            set { _endColor = value; Invalidate(); }
+            set { _endColor = value; }
         }
 
         private GradientFill.FillDirection _fillDirection = GradientFill.FillDirection.LeftToRight;
         public GradientFill.FillDirection FillDirection
         {
             get { return _fillDirection; }
-            set { _fillDirection = value; Invalidate(); }
+            set { _fillDirection = value; }
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -48,11 +47,6 @@ namespace SinkMyShips
             offScreenGraphics.Dispose();
             offScreenBitmap.Dispose();
             base.OnPaint(e);
-        }
-
-        protected override void OnPaintBackground(PaintEventArgs e)
-        {
-            // The whole surface is painted in OnPaint.
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -195,11 +194,8 @@ namespace SinkMyShips
                 return;
                 }
             // The ships are hidden before the board is handed over.
-            ShowShip(CurrentBoard, ShipType.AirCraftCarrier, 0, 0, true, false);
-            ShowShip(CurrentBoard, ShipType.BattleShip, 0, 0, true, false);
-            ShowShip(CurrentBoard, ShipType.Destroyer, 0, 0, true, false);
-            ShowShip(CurrentBoard, ShipType.Submarine, 0, 0, true, false);
-            ShowShip(CurrentBoard, ShipType.MineSweeper, 0, 0, true, false);
+            foreach (ShipClass ship in cboShips.Items)
+                ShowShip(CurrentBoard, ship.TypeOfShip, 0, 0, true, false);
             CurrentBoard.Refresh();
             SwitchUsers();
             if (currentStep == CurrentStep.PlayerOneSetupBoard)
