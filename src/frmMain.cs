@@ -156,19 +156,16 @@ namespace SinkMyShips
             playBoard.PlaceHitMissOnBoard(Opponent, iCol, iRow, quadrantType);
             CurrentBoard.Actions.Add(new ActionBoard(quadrantType, iRow, iCol));
 
+            ShipType sunkShip = ShipType.None;
             if (quadrantType == QuadrantType.Hit)
-                {
-                ShipType sunkShip = playBoard.isShipDestroyed(currentPlayer, sQuad);
-                if (sunkShip != ShipType.None)
-                    {
-                    ShowShip(CurrentBoard, sunkShip, playBoard.GetShipQuadrantColumn(Opponent, sunkShip),
-                        playBoard.GetShipQuadrantRow(Opponent, sunkShip), playBoard.GetShipQuadrantPosition(Opponent, sunkShip), true);
-                    CurrentBoard.Refresh();
-                    MessageBox.Show("You sank the " + sunkShip.ToString() + "!");
-                    }
-                }
+                sunkShip = playBoard.isShipDestroyed(currentPlayer, sQuad);
+            if (sunkShip != ShipType.None)
+                ShowShip(CurrentBoard, sunkShip, playBoard.GetShipQuadrantColumn(Opponent, sunkShip),
+                    playBoard.GetShipQuadrantRow(Opponent, sunkShip), playBoard.GetShipQuadrantPosition(Opponent, sunkShip), true);
             // Painted now, so the shot shows before a message or the handover screen.
             CurrentBoard.Refresh();
+            if (sunkShip != ShipType.None)
+                MessageBox.Show("You sank the " + sunkShip.ToString() + "!");
 
             if (playBoard.AreAllOponentsShipsGone(currentPlayer))
                 {
