@@ -192,9 +192,8 @@ namespace SinkMyShips
 
             }
         /// <summary>
-        /// Throws if the file is missing, if an element is absent, if LastSaved is not a date, or
-        /// if Key is not a GUID. VibrateTime is not read, so it keeps its value from new
-        /// Configuration().
+        /// Throws if the file is missing, if an element is absent, if LastSaved is not a date, if
+        /// VibrateTime is not a number, or if Key is not a GUID.
         /// </summary>
         public void LoadConfiguration()
             {
@@ -217,6 +216,10 @@ namespace SinkMyShips
             xmlNode = xmlDoc.SelectSingleNode("//Vibrate");
             // Any text other than "1", empty text included, means off.
             MyConfig.Vibrate = (xmlNode.InnerText == "1");
+
+            //Load VibrateTime
+            xmlNode = xmlDoc.SelectSingleNode("//VibrateTime");
+            MyConfig.VibrateTime = Convert.ToInt32(xmlNode.InnerText);
 
             //Load Sound
             xmlNode = xmlDoc.SelectSingleNode("//Sound");

@@ -268,7 +268,9 @@ namespace SinkMyShips
             {
             Pen pn = new System.Drawing.Pen(Color.BurlyWood, 1);
             this.BackBuffer.Clear(this.BackgroundColor);
-            backBuffer.DrawRectangle(new Pen(Color.BurlyWood, 2), 0, 0, this.Width, this.Height);
+            Pen pnBorder = new System.Drawing.Pen(Color.BurlyWood, 2);
+            backBuffer.DrawRectangle(pnBorder, 0, 0, this.Width, this.Height);
+            pnBorder.Dispose();
             int iRow = this.Height / 10;
             int newRow = iRow;
             // Lines fall at multiples of Height/10, starting one row down. At height 260, the
@@ -285,6 +287,7 @@ namespace SinkMyShips
                 backBuffer.DrawLine(pn, newColumn, 0, newColumn, this.Height);
                 newColumn = newColumn + iColumn;
                 }
+            pn.Dispose();
 
             if (DrawAircraft.Visible)
                 {
@@ -469,9 +472,9 @@ namespace SinkMyShips
 
         private void PlayBoardConrol_MouseUp(object sender, MouseEventArgs e)
             {
-            // Raised only when a handler is attached. The same cell can be reported any number of
-            // times.
-            if (SelectedBoardLocation != null)
+            // Raised only when a handler is attached and the button is released over the board.
+            // The same cell can be reported any number of times.
+            if (SelectedBoardLocation != null && this.ClientRectangle.Contains(e.X, e.Y))
                 SelectedBoardLocation(GetColumnNumber(e.X), GetRowNumber(e.Y));
             }
 
@@ -482,6 +485,11 @@ namespace SinkMyShips
             if (disposing && (components != null))
                 {
                 components.Dispose();
+                }
+            if (disposing)
+                {
+                backBuffer.Dispose();
+                bitmap.Dispose();
                 }
             base.Dispose(disposing);
             }

@@ -106,19 +106,22 @@ namespace SinkMyShips
             // apart and has no mail line.
             if (NewDisplay)
                 {
-                e.Graphics.DrawString("Sink My Ships", boldFontVerySmall, new SolidBrush(Color.White), 0, 10);
-                e.Graphics.DrawString("http://www.pocketgames.example", verySmallFont, new SolidBrush(Color.White), 0, 275);
-                e.Graphics.DrawString("Version 2.0", verySmallFont, new SolidBrush(Color.White), 0, 495);
-                e.Graphics.DrawString("Developed by:  Alex Harbor", fontSmall, new SolidBrush(Color.White), 0, 153);
+                e.Graphics.DrawString("Sink My Ships", boldFontVerySmall, Brushes.White, 0, 10);
+                e.Graphics.DrawString("http://www.pocketgames.example", verySmallFont, Brushes.White, 0, 275);
+                e.Graphics.DrawString("Version 2.0", verySmallFont, Brushes.White, 0, 495);
+                e.Graphics.DrawString("Developed by:  Alex Harbor", fontSmall, Brushes.White, 0, 153);
                 }
             else
                 {
-                e.Graphics.DrawString("Sink My Ships", boldFontVerySmall, new SolidBrush(Color.White), 0, 10);
-                e.Graphics.DrawString("Developed by:  Alex Harbor", fontSmall, new SolidBrush(Color.White), 0, 53);
-                e.Graphics.DrawString("eMail: alex.harbor@mail.example", verySmallFont, new SolidBrush(Color.White), 0, 88);
-                e.Graphics.DrawString("Version 2.0", verySmallFont, new SolidBrush(Color.White), 0, 195);
-                e.Graphics.DrawString("http://www.pocketgames.example", verySmallFont, new SolidBrush(Color.White), 0, 123);
+                e.Graphics.DrawString("Sink My Ships", boldFontVerySmall, Brushes.White, 0, 10);
+                e.Graphics.DrawString("Developed by:  Alex Harbor", fontSmall, Brushes.White, 0, 53);
+                e.Graphics.DrawString("eMail: alex.harbor@mail.example", verySmallFont, Brushes.White, 0, 88);
+                e.Graphics.DrawString("Version 2.0", verySmallFont, Brushes.White, 0, 195);
+                e.Graphics.DrawString("http://www.pocketgames.example", verySmallFont, Brushes.White, 0, 123);
                 }
+            boldFontVerySmall.Dispose();
+            fontSmall.Dispose();
+            verySmallFont.Dispose();
         }
 
         private void menuItem1_Click_1(object sender, EventArgs e)
@@ -141,6 +144,11 @@ namespace SinkMyShips
             if (disposing && (components != null))
                 {
                 components.Dispose();
+                }
+            if (disposing)
+                {
+                sndIntro.Stream.Dispose();
+                sndIntro.Dispose();
                 }
             base.Dispose(disposing);
             }

@@ -181,6 +181,7 @@ namespace SinkMyShips
             {
             frmSwitchUsers _frmSwitchUsers = new frmSwitchUsers();
             _frmSwitchUsers.ShowDialog();
+            _frmSwitchUsers.Dispose();
             }
 
         private void menuItemReady_Click(object sender, EventArgs e)

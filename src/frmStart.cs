@@ -97,13 +97,16 @@ namespace SinkMyShips
 
             if (NewDisplay)
             {
-                e.Graphics.DrawString("Sink My Ships", boldFont, new SolidBrush(Color.White), 00, 10);
+                e.Graphics.DrawString("Sink My Ships", boldFont, Brushes.White, 00, 10);
             }
             else
             {
-                e.Graphics.DrawString("Sink My Ships", boldFont, new SolidBrush(Color.White), 00, 10);
+                e.Graphics.DrawString("Sink My Ships", boldFont, Brushes.White, 00, 10);
             }
 
+            boldFont.Dispose();
+            thinFont.Dispose();
+            thinFont2.Dispose();
         }
 
         public void gfButtonEnd_Click(Object sender, EventArgs e)
@@ -125,6 +128,7 @@ namespace SinkMyShips
             frmMain _frmMain = new frmMain();
             vibrateMe();
             _frmMain.ShowDialog();
+            _frmMain.Dispose();
         }
 
         private void InitializeComponent()
@@ -276,6 +280,7 @@ namespace SinkMyShips
             frmAbout _frmAbout = new frmAbout();
             vibrateMe();
             _frmAbout.ShowDialog();
+            _frmAbout.Dispose();
         }
 
         /// <summary>

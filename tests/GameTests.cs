@@ -124,6 +124,10 @@ namespace SinkMyShips.Tests
             Assert.Equal(4, board.DrawBattleShipRotated.Col);
             Assert.NotNull(board.DrawBattleShipRotated.ShipImage);
             Assert.False(board.DrawAircraft.Visible);
+
+            // A press that is released off the board reports no square.
+            onMouseUp.Invoke(board, new object[] { new MouseEventArgs(MouseButtons.Left, 1, board.Width + square, square + 1, 0) });
+            Assert.Equal(4, board.DrawBattleShipRotated.Col);
             game.Dispose();
         }
     }

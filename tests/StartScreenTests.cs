@@ -47,8 +47,7 @@ namespace SinkMyShips.Tests
             Assert.True(form.MyConfig.Vibrate);
             Assert.False(form.MyConfig.Sound);
             Assert.Equal(key, form.MyConfig.Key);
-            // VibrateTime is written but never read back.
-            Assert.Equal(100, form.MyConfig.VibrateTime);
+            Assert.Equal(250, form.MyConfig.VibrateTime);
         }
 
         [Fact]
