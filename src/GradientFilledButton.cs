@@ -41,7 +41,10 @@ namespace SinkMyShips
             StringFormat format = new StringFormat();
             format.Alignment = StringAlignment.Center;
             format.LineAlignment = StringAlignment.Center;
-            offScreenGraphics.DrawString(this.Text, this.Font, new SolidBrush(this.ForeColor), this.ClientRectangle, format);
+            SolidBrush textBrush = new SolidBrush(this.ForeColor);
+            offScreenGraphics.DrawString(this.Text, this.Font, textBrush, this.ClientRectangle, format);
+            textBrush.Dispose();
+            format.Dispose();
 
             e.Graphics.DrawImage(offScreenBitmap, 0, 0);
             offScreenGraphics.Dispose();
