@@ -210,7 +210,7 @@ namespace SinkMyShips
             xmlNode = xmlDoc.SelectSingleNode("Configuration/LastSaved");
             // Both ToString and DateTime.Parse use the current culture, so the date reads back
             // under the culture it was written in.
-            MyConfig.LastSaved = DateTime.Parse(xmlNode.InnerText.ToString());
+            MyConfig.LastSaved = DateTime.Parse(xmlNode.InnerText);
 
             //Load Vibrate
             xmlNode = xmlDoc.SelectSingleNode("//Vibrate");
@@ -227,13 +227,13 @@ namespace SinkMyShips
 
             //Load Key
             xmlNode = xmlDoc.SelectSingleNode("//Key");
-            Guid gKey = new Guid(xmlNode.InnerText.ToString());
+            Guid gKey = new Guid(xmlNode.InnerText);
             MyConfig.Key = gKey;
             }
 
         protected void CreateDataDirectory()
             {
-            DirectoryInfo infoDirectory = System.IO.Directory.CreateDirectory(CurrentApplicationPath + "\\Data");
+            System.IO.Directory.CreateDirectory(CurrentApplicationPath + "\\Data");
             }
 
         /// <summary>

@@ -56,7 +56,7 @@ namespace SinkMyShips
         /// </summary>
         public void PlaceHitMissOnBoard(Player player, int iCol, int iRow, QuadrantType typeofQuad)
         {
-            PlayBoardQuadrant playBoardQuad = new PlayBoardQuadrant();
+            PlayBoardQuadrant playBoardQuad;
             // Setup the string that will represent the quadrant in the Dictonary
             string sQuadrant = "Row" + iRow.ToString() + "Col" + iCol.ToString();
             
@@ -240,7 +240,7 @@ namespace SinkMyShips
         public bool isShipDestroyed(Player p, ShipType st, int iShipSize)
         {
             string s = "";
-            int iHitCount = 0;;
+            int iHitCount = 0;
 
             // This makes the loop for X number of rows
             for (int i = 0; i < 10; i++)
@@ -689,7 +689,7 @@ namespace SinkMyShips
         {
             // The stored object itself is returned, as it is a class instance, so changes made by
             // the caller change the board.
-            PlayBoardQuadrant pbs = new PlayBoardQuadrant();
+            PlayBoardQuadrant pbs;
 
             // See if this item exist in the playboard
             if (player == Player.Player1)

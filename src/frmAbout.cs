@@ -135,7 +135,7 @@ namespace SinkMyShips
             {
                 // SoundPlayer.Play returns at once, so loading does not wait for the sound to
                 // finish.
-                if(Convert.ToBoolean(SoundOn))
+                if(SoundOn)
                     sndIntro.Play();
             }
 

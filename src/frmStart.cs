@@ -97,11 +97,11 @@ namespace SinkMyShips
 
             if (NewDisplay)
             {
-                e.Graphics.DrawString("Sink My Ships", boldFont, Brushes.White, 00, 10);
+                e.Graphics.DrawString("Sink My Ships", boldFont, Brushes.White, 0, 10);
             }
             else
             {
-                e.Graphics.DrawString("Sink My Ships", boldFont, Brushes.White, 00, 10);
+                e.Graphics.DrawString("Sink My Ships", boldFont, Brushes.White, 0, 10);
             }
 
             boldFont.Dispose();
