@@ -200,10 +200,10 @@ namespace SinkMyShips
         /// </summary>
         private void SetupShips()
             {
-            System.Reflection.Assembly OurAssemblyA;
+            System.Reflection.Assembly ourAssembly;
             System.Resources.ResourceManager ourResourceManager;
-            OurAssemblyA = this.GetType().Assembly;
-            ourResourceManager = new System.Resources.ResourceManager(@"SinkMyShips.Properties.Resources", OurAssemblyA);
+            ourAssembly = this.GetType().Assembly;
+            ourResourceManager = new System.Resources.ResourceManager(@"SinkMyShips.Properties.Resources", ourAssembly);
             picExplosion = (Image)ourResourceManager.GetObject("Explosion");
             picMiss = (Image)ourResourceManager.GetObject("Missed");
             // Each ship gets a landscape and a portrait entry, all placed at 0,0 and passed false.
@@ -228,7 +228,7 @@ namespace SinkMyShips
             }
 
 
-        private void PlayerBoard1_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
+        private void PlayBoardConrol_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
             {
             }
 
@@ -503,7 +503,7 @@ namespace SinkMyShips
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.Name = "PlayBoardConrol";
-            this.Paint += new System.Windows.Forms.PaintEventHandler(this.PlayerBoard1_Paint);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.PlayBoardConrol_Paint);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.PlayBoardConrol_MouseMove);
             this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.PlayBoardConrol_MouseUp);
             this.ResumeLayout(false);

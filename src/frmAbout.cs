@@ -99,27 +99,27 @@ namespace SinkMyShips
             offScreenGraphics.Dispose();
             offScreenBitmap.Dispose();
 
-            Font boldFontVerySmall = new Font("Garamond", 18, FontStyle.Regular);
+            Font titleFont = new Font("Garamond", 18, FontStyle.Regular);
             Font fontSmall = new Font("Garamond", 12, FontStyle.Regular);
             Font verySmallFont = new Font("Tahoma,", 9, FontStyle.Regular);
             // Each layout uses fixed pixel offsets. The large layout spaces the lines farther
             // apart and has no mail line.
             if (NewDisplay)
                 {
-                e.Graphics.DrawString("Sink My Ships", boldFontVerySmall, Brushes.White, 0, 10);
+                e.Graphics.DrawString("Sink My Ships", titleFont, Brushes.White, 0, 10);
                 e.Graphics.DrawString("http://www.pocketgames.example", verySmallFont, Brushes.White, 0, 275);
                 e.Graphics.DrawString("Version 2.0", verySmallFont, Brushes.White, 0, 495);
                 e.Graphics.DrawString("Developed by:  Alex Harbor", fontSmall, Brushes.White, 0, 153);
                 }
             else
                 {
-                e.Graphics.DrawString("Sink My Ships", boldFontVerySmall, Brushes.White, 0, 10);
+                e.Graphics.DrawString("Sink My Ships", titleFont, Brushes.White, 0, 10);
                 e.Graphics.DrawString("Developed by:  Alex Harbor", fontSmall, Brushes.White, 0, 53);
                 e.Graphics.DrawString("eMail: alex.harbor@mail.example", verySmallFont, Brushes.White, 0, 88);
                 e.Graphics.DrawString("Version 2.0", verySmallFont, Brushes.White, 0, 195);
                 e.Graphics.DrawString("http://www.pocketgames.example", verySmallFont, Brushes.White, 0, 123);
                 }
-            boldFontVerySmall.Dispose();
+            titleFont.Dispose();
             fontSmall.Dispose();
             verySmallFont.Dispose();
         }

@@ -43,8 +43,8 @@ namespace SinkMyShips
         {
             InitializeComponent();
             Assembly asm = GetType().Assembly;
-            Stream x = asm.GetManifestResourceStream("SinkMyShips.begin.wav");
-            sndIntro = new SoundPlayer(x);
+            Stream strmSound = asm.GetManifestResourceStream("SinkMyShips.begin.wav");
+            sndIntro = new SoundPlayer(strmSound);
         }
 
         /// <summary>
@@ -91,22 +91,22 @@ namespace SinkMyShips
             grBg.Dispose();
             _myBMP.Dispose();
 
-            Font boldFont = new Font("Garamond", 18, FontStyle.Regular);
-            Font thinFont = new Font("Garamond", 12, FontStyle.Regular);
-            Font thinFont2 = new Font("Tahoma,", 9, FontStyle.Regular);
+            Font titleFont = new Font("Garamond", 18, FontStyle.Regular);
+            Font fontSmall = new Font("Garamond", 12, FontStyle.Regular);
+            Font verySmallFont = new Font("Tahoma,", 9, FontStyle.Regular);
 
             if (NewDisplay)
             {
-                e.Graphics.DrawString("Sink My Ships", boldFont, Brushes.White, 0, 10);
+                e.Graphics.DrawString("Sink My Ships", titleFont, Brushes.White, 0, 10);
             }
             else
             {
-                e.Graphics.DrawString("Sink My Ships", boldFont, Brushes.White, 0, 10);
+                e.Graphics.DrawString("Sink My Ships", titleFont, Brushes.White, 0, 10);
             }
 
-            boldFont.Dispose();
-            thinFont.Dispose();
-            thinFont2.Dispose();
+            titleFont.Dispose();
+            fontSmall.Dispose();
+            verySmallFont.Dispose();
         }
 
         public void gfButtonEnd_Click(Object sender, EventArgs e)
