@@ -19,8 +19,3 @@ namespace OpenNETCF.WindowsCE.Notification
         }
     }
 }
-
-// ShipClass.cs and DrawShip.cs name this namespace in a using line; nothing in it is called.
-namespace OpenNETCF.Drawing
-{
-}
